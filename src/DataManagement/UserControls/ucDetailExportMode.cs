@@ -9,7 +9,6 @@ using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraBars;
 using DevExpress.XtraDiagram;
-using DevExpress.XtraDiagram.Utils;
 using DevExpress.XtraEditors;
 using RhoDbSpecificationAppLayer;
 using RhoExtensions.Conversions;
@@ -848,6 +847,48 @@ namespace DataManagement.UserControls
         }
 
         DevExpress.XtraDiagram.DiagramItem itemFrom;
+
+        /// <summary>
+        /// A left press on a column row, away from its checkbox, starts a connection there, or
+        /// completes the waiting one at another column. A right press on a table's list opens the
+        /// list's menu at the pointer.
+        /// </summary>
+        private void DiagramControl_MouseDown(object sender, MouseEventArgs e)
+        {
+            var hitItem = diagramControl.CalcHitItem(e.Location);
+            if (e.Button == MouseButtons.Left)
+            {
+                var columnItem = GetColumnShapeByChildren(hitItem);
+                if (columnItem == null || hitItem.Tag?.ToString("", "") == DefaultShapeValues.Column.SELECT_IMAGE_TAG)
+                {
+                    return;
+                }
+
+                var colId = ((ColumnDefinition)columnItem.DataContext).Id;
+                if (!Get_IsWaitingForSecondPointOfConnection())
+                {
+                    itemFrom = columnItem;
+                    Set_IsWaitingForSecondPointOfConnection(false, colId);
+                }
+                else if (colId != connectionInProgress?.From?.Id)
+                {
+                    Set_IsWaitingForSecondPointOfConnection(true, colId);
+                }
+            }
+            else if (e.Button == MouseButtons.Right)
+            {
+                while (hitItem != null && !(hitItem is DevExpress.XtraDiagram.DiagramList))
+                {
+                    hitItem = hitItem.ParentItem;
+                }
+
+                if (hitItem != null)
+                {
+                    popupMenu1.Tag = hitItem;
+                    popupMenu1.ShowPopup(diagramControl.PointToScreen(e.Location));
+                }
+            }
+        }
 
         /// <summary>
         /// Acts only when popupMenu1.Tag holds a table list. Refresh redraws the checkboxes, which
