@@ -42,7 +42,7 @@ namespace DevExpress.XtraBars
         public DefaultBoolean ShowItemShortcut { get; set; }
         public event ItemClickEventHandler? ItemClick;
 
-        public void PerformClick() => OnClick();
+        public void PerformClick() { if (Enabled) OnClick(); }
         protected virtual void OnClick() => ItemClick?.Invoke(this, new ItemClickEventArgs(this));
 
         protected virtual ToolStripItem NewView() => new ToolStripButton();

@@ -40,7 +40,8 @@ namespace DevExpress.XtraGrid
         {
             Grid.DataSource = null;
             mainView?.BuildColumns();
-            Grid.DataSource = dataSource;
+            // A new binding source each time, so that the rows are read afresh from the list.
+            Grid.DataSource = dataSource == null ? null : new BindingSource { DataSource = dataSource };
         }
 
         void ISupportInitialize.BeginInit() { }

@@ -37,31 +37,50 @@ namespace DataManagement.Tests
 
         public static IMediator Mediator() => DbAccess.BuildMediator(ConnectionString, DataProviderEnum.MariaDb);
 
-        public static void Run(Func<Task> body, int seconds = 90)
+        static Control? marshal;
+
+        /// <summary>One UI thread with its message loop serves every test, as it serves the program.</summary>
+        static Control Marshal()
         {
-            Exception? error = null;
+            if (marshal != null) return marshal;
+            using var ready = new ManualResetEventSlim();
             var thread = new Thread(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                Application.ThreadException += (s, e) => Messages.Add("Unhandled: " + e.Exception);
+                marshal = new Control();
+                marshal.CreateControl();
+                var responder = new System.Windows.Forms.Timer { Interval = 50 };
+                responder.Tick += (s, e) => Respond();
+                responder.Start();
+                ready.Set();
+                Application.Run();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.Wait();
+            return marshal!;
+        }
+
+        public static void Run(Func<Task> body, int seconds = 90)
+        {
+            Task? task = null;
+            using var done = new ManualResetEventSlim();
+            var ui = Marshal();
+            ui.BeginInvoke(new Action(() =>
+            {
                 Messages.Clear();
                 Dialogs.Clear();
                 Answer = DialogResult.Yes;
-                using var responder = new System.Windows.Forms.Timer { Interval = 50 };
-                responder.Tick += (s, e) => Respond();
-                responder.Start();
-                var task = body();
-                var until = DateTime.Now.AddSeconds(seconds);
-                while (!task.IsCompleted && DateTime.Now < until)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(5);
-                }
-                error = task.IsCompleted ? task.Exception?.InnerException : new TimeoutException("The screen did not finish.");
+                task = body();
+                task.ContinueWith(_ => done.Set());
+            }));
+            var error = done.Wait(seconds * 1000) ? task!.Exception?.InnerException
+                : new TimeoutException("The screen did not finish. Messages: " + string.Join(" | ", Messages));
+            ui.BeginInvoke(new Action(() =>
+            {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            }));
             if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
         }
 
@@ -98,7 +117,7 @@ namespace DataManagement.Tests
             var until = DateTime.Now.AddSeconds(seconds);
             while (!condition())
             {
-                if (DateTime.Now > until) throw new TimeoutException("The screen did not reach the expected state.");
+                if (DateTime.Now > until) throw new TimeoutException("The screen did not reach the expected state. Messages: " + string.Join(" | ", Messages));
                 await Task.Delay(20);
             }
         }
