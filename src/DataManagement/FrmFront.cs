@@ -119,7 +119,7 @@ namespace DataManagement
         private void InitializeComponent()
         {
             ucTableList1 = new ucTableList { Dock = DockStyle.Fill };
-            var buttons = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 34 };
+            var buttons = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 62 };
             foreach (var (text, action) in new[] { ("View", AccordionBtnEnum.ViewTable), ("Add to export", AccordionBtnEnum.AddTable), ("Remove from export", AccordionBtnEnum.RemoveTable) })
             {
                 var button = new Button { Text = text, AutoSize = true, Name = "com" + action };

@@ -49,6 +49,17 @@ namespace DataManagement.Tests
         static ToolStripItem MenuItem(Control owner, string caption)
             => Ui.Get<ContextMenuStrip>(Ui.Get<PopupMenu>(owner, "popupMenu1"), "menu").Items.Cast<ToolStripItem>().Single(i => i.Text == caption);
 
+        /// <summary>Presses the statistics button of a column of measures and waits for the figures.</summary>
+        static async Task<(ucTableInfo, ucTableStatistics, ListBoxControl)> Statistics(string column)
+        {
+            var info = await View(await Ui.Front(), "measures");
+            var stats = Ui.Get<ucTableStatistics>(info, "ucTableStatistics1");
+            var list = Ui.Get<ListBoxControl>(stats, "listBoxControl1");
+            ClickCell(info, column, "gridColumn1");
+            await Ui.Until(() => stats.Visible && list.Items.Count > 0);
+            return (info, stats, list);
+        }
+
         static async Task<ucDetailExportMode> Export(FrmFront front, params string[] tables)
         {
             var export = Ui.Get<ucDetailExportMode>(front, "ucDetailExportMode1");
@@ -100,11 +111,7 @@ namespace DataManagement.Tests
         [Fact]
         public void StatisticsButtonShowsTheColumnsFiguresAndItsChart() => Ui.Run(async () =>
         {
-            var info = await View(await Ui.Front(), "measures");
-            var stats = Ui.Get<ucTableStatistics>(info, "ucTableStatistics1");
-            var list = Ui.Get<ListBoxControl>(stats, "listBoxControl1");
-            ClickCell(info, "v", "gridColumn1");
-            await Ui.Until(() => stats.Visible && list.Items.Count > 0);
+            var (info, stats, list) = await Statistics("v");
             Ui.Get<XtraTabControl>(stats, "xtraTabControl1").SelectedTabPage = Ui.Get<XtraTabPage>(stats, "tpChart");
             var chart = Ui.Get<ucColumnChart>(stats, "ucColumnChart1");
             await Ui.Until(() => Ui.Get<List<FrequencyClass>>(chart, "classes").Count > 0);
@@ -118,11 +125,7 @@ namespace DataManagement.Tests
         [Fact]
         public void FrequencyRowOpensTheColumnsClasses() => Ui.Run(async () =>
         {
-            var info = await View(await Ui.Front(), "measures");
-            var stats = Ui.Get<ucTableStatistics>(info, "ucTableStatistics1");
-            var list = Ui.Get<ListBoxControl>(stats, "listBoxControl1");
-            ClickCell(info, "v", "gridColumn1");
-            await Ui.Until(() => stats.Visible && list.Items.Count > 0);
+            var (info, stats, list) = await Statistics("v");
             var last = list.GetItemRectangle(list.Items.Count - 1);
             Ui.Call(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, last.X + 5, last.Y + 5, 0));
             var classes = Ui.Get<ListView>(Ui.Get<ucFrequencyDistribution>(info, "ucFrequencyDistribution1"), "listView1");

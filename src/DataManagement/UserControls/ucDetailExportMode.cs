@@ -1001,6 +1001,7 @@ namespace DataManagement.UserControls
                     message = existsRes?.MessageList?.FirstOrDefault() ?? null;
                 });
             }
+            scriptException = string.IsNullOrEmpty(message) ? null : new Exception(message);
 
             if(existsRes != null && string.IsNullOrEmpty(message) == false && existsRes.Successfull == false)
             {
