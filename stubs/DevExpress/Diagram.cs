@@ -94,7 +94,7 @@ namespace DevExpress.XtraDiagram
     {
         object? dataContext;
         float width = 100, height = 75;
-        internal RectangleF Bounds;
+        internal RectangleF Bounds { get; set; }
         public DiagramItem() { Items = new DiagramItemCollection(this); }
         public float X { get; set; }
         public float Y { get; set; }
@@ -220,7 +220,7 @@ namespace DevExpress.XtraDiagram
     /// <summary>Draws its items and lets the user select, move and resize the lists.</summary>
     public class DiagramControl : ScrollableControl, ISupportInitialize
     {
-        const float HeaderHeight = 32f, Margin = 10f;
+        const float HeaderHeight = 32f, CanvasMargin = 10f;
         DiagramList? dragged;
         bool resizing;
         Point lastMouse;
@@ -247,7 +247,7 @@ namespace DevExpress.XtraDiagram
         {
             foreach (var item in Items.Where(i => i is not DiagramConnector))
             {
-                item.Bounds = new RectangleF(item.X + Margin, item.Y + Margin, item.Width, item.Height);
+                item.Bounds = new RectangleF(item.X + CanvasMargin, item.Y + CanvasMargin, item.Width, item.Height);
                 LayoutChildren(item);
             }
         }
@@ -263,7 +263,7 @@ namespace DevExpress.XtraDiagram
                     LayoutChildren(child);
                     y += child.Height;
                 }
-                item.Bounds.Height = y - item.Bounds.Y;
+                item.Bounds = new RectangleF(item.Bounds.X, item.Bounds.Y, item.Bounds.Width, y - item.Bounds.Y);
             }
             else
             {
@@ -298,7 +298,7 @@ namespace DevExpress.XtraDiagram
             LayoutItems();
             var shapes = Items.Where(i => i is not DiagramConnector).ToList();
             AutoScrollMinSize = shapes.Count == 0 ? Size.Empty
-                : new Size((int)(shapes.Max(i => i.Bounds.Right) + Margin), (int)(shapes.Max(i => i.Bounds.Bottom) + Margin));
+                : new Size((int)(shapes.Max(i => i.Bounds.Right) + CanvasMargin), (int)(shapes.Max(i => i.Bounds.Bottom) + CanvasMargin));
             Invalidate();
         }
 

@@ -48,7 +48,7 @@ namespace DevExpress.XtraEditors
         public PaintStyles PaintStyle { get; set; }
         public object? StyleController { get; set; }
         public DefaultBoolean ShowFocusRectangle { get; set; }
-        public new AppearanceObject Appearance { get; } = new();
+        public AppearanceObject Appearance { get; } = new();
     }
 
     /// <summary>A click raises Click and then shows DropDownControl under the button.</summary>
@@ -86,7 +86,7 @@ namespace DevExpress.XtraEditors
         {
             Appearance.Changed += (s, e) => ApplyAppearance();
         }
-        public new AppearanceObject Appearance { get; } = new();
+        public AppearanceObject Appearance { get; } = new();
         public LabelAutoSizeMode AutoSizeMode { get; set; }
         public object? StyleController { get; set; }
 

@@ -14,7 +14,7 @@ namespace DevExpress.XtraLayout
     {
         LayoutVisibility visibility;
         internal LayoutControl? Owner;
-        internal Rectangle Bounds;
+        internal Rectangle Bounds { get; set; }
         public string Name { get; set; } = "";
         public string Text { get; set; } = "";
         public bool TextVisible { get; set; } = true;
