@@ -43,15 +43,42 @@ namespace DataManagementApp
         }
     }
 
+    /// <summary>The SQL helpers every handler uses.</summary>
+    public abstract class DbHandler
+    {
+        protected static string Q(string identifier) => DatabaseDefinition.Quote(identifier);
+
+        static MySqlCommand Command(MySqlConnection connection, string sql, (string Name, object Value)[] parameters)
+        {
+            var command = new MySqlCommand(sql, connection);
+            foreach (var p in parameters) command.Parameters.AddWithValue(p.Name, p.Value);
+            return command;
+        }
+
+        protected static async Task<int> Execute(MySqlConnection connection, string sql, params (string Name, object Value)[] parameters)
+        {
+            using var command = Command(connection, sql, parameters);
+            return await command.ExecuteNonQueryAsync();
+        }
+
+        protected static async Task<System.Data.DataTable> Read(MySqlConnection connection, string sql, params (string Name, object Value)[] parameters)
+        {
+            using var command = Command(connection, sql, parameters);
+            using var reader = await command.ExecuteReaderAsync();
+            var table = new System.Data.DataTable();
+            table.Load(reader);
+            return table;
+        }
+    }
+
     /// <summary>
     /// A request answered on one open connection: the result on success, Successfull false and the
     /// server's message on a database error.
     /// </summary>
-    public abstract class DbHandler<TRequest, T> : IRequestHandler<TRequest, ResponseResult<T>> where TRequest : IRequest<ResponseResult<T>>
+    public abstract class DbHandler<TRequest, T> : DbHandler, IRequestHandler<TRequest, ResponseResult<T>> where TRequest : IRequest<ResponseResult<T>>
     {
         protected DbHandler(DbAccess db) { Db = db; }
         protected DbAccess Db { get; }
-        protected static string Q(string identifier) => DatabaseDefinition.Quote(identifier);
 
         protected abstract Task<T> Run(TRequest request, MySqlConnection connection);
 
@@ -66,23 +93,6 @@ namespace DataManagementApp
             {
                 return new ResponseResult<T> { Successfull = false, MessageList = new List<string> { ex.Message } };
             }
-        }
-
-        protected static async Task<int> Execute(MySqlConnection connection, string sql, params (string Name, object Value)[] parameters)
-        {
-            using var command = new MySqlCommand(sql, connection);
-            foreach (var p in parameters) command.Parameters.AddWithValue(p.Name, p.Value);
-            return await command.ExecuteNonQueryAsync();
-        }
-
-        protected static async Task<System.Data.DataTable> Read(MySqlConnection connection, string sql, params (string Name, object Value)[] parameters)
-        {
-            using var command = new MySqlCommand(sql, connection);
-            foreach (var p in parameters) command.Parameters.AddWithValue(p.Name, p.Value);
-            using var reader = await command.ExecuteReaderAsync();
-            var table = new System.Data.DataTable();
-            table.Load(reader);
-            return table;
         }
     }
 }

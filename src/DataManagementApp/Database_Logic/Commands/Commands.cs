@@ -77,7 +77,7 @@ namespace DataManagementApp.Database_Logic.Commands
     /// "FileExists" or "CanNotCreateFile" as the message of the exception, or the exception that
     /// stopped it. Reports the percentage of rows written at level 1 and stops on CancelPending.
     /// </summary>
-    public class ExportFileHandler : IRequestHandler<ExportFileCommand, Exception?>
+    public class ExportFileHandler : DbHandler, IRequestHandler<ExportFileCommand, Exception?>
     {
         readonly DbAccess db;
         public ExportFileHandler(DbAccess db) { this.db = db; }
@@ -100,11 +100,8 @@ namespace DataManagementApp.Database_Logic.Commands
             {
                 DataTable table;
                 using (var connection = await db.OpenAsync())
-                using (var command = new MySqlCommand(settings.QueryString, connection))
-                using (var reader = await command.ExecuteReaderAsync())
                 {
-                    table = new DataTable();
-                    table.Load(reader);
+                    table = await Read(connection, settings.QueryString);
                 }
 
                 StreamWriter writer;
