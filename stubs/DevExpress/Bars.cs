@@ -224,10 +224,20 @@ namespace DevExpress.XtraBars
             if (popup == null || popup.IsDisposed)
             {
                 popup = new Form { FormBorderStyle = ShowSizeGrip ? FormBorderStyle.SizableToolWindow : FormBorderStyle.None, ControlBox = false, Text = "", ShowInTaskbar = false, StartPosition = FormStartPosition.Manual };
-                popup.Deactivate += (s, e) => popup.Hide();
+                PopupCloser.Attach(popup, popup.Hide);
+                // Sized from the panel once only: Mono reads ClientSize back smaller than it was set.
+                popup.ClientSize = Size;
+                Parent = popup;
+                popup.VisibleChanged += (s, e) =>
+                {
+                    if (!popup.Visible) { Dock = DockStyle.None; Width = popup.ClientSize.Width; }
+                };
             }
-            popup.ClientSize = Size;
-            Parent = popup;
+            else
+            {
+                // Takes a width set while it was hidden; the height stays as the user left it.
+                popup.Width += Width - popup.ClientSize.Width;
+            }
             Dock = DockStyle.Fill;
             Visible = true;
             popup.Location = screenPoint;

@@ -76,6 +76,39 @@ namespace DevExpress.Utils
         public PopupToolWindowAnchor AnchorType { get; set; }
     }
 
+    /// <summary>
+    /// Hides a pop-up window on a press outside it and on Esc. Deactivate alone is not enough: Mono
+    /// does not raise it for borderless windows, nor at all without a window manager.
+    /// </summary>
+    sealed class PopupCloser : IMessageFilter
+    {
+        readonly Form window;
+        readonly Action hide;
+
+        PopupCloser(Form window, Action hide) { this.window = window; this.hide = hide; }
+
+        public static void Attach(Form window, Action hide)
+        {
+            var closer = new PopupCloser(window, hide);
+            Application.AddMessageFilter(closer);
+            window.Deactivate += (s, e) => hide();
+            // The keyboard goes back to the window it was opened from, for its shortcuts.
+            window.VisibleChanged += (s, e) => { if (!window.Visible) window.Owner?.ActiveControl?.Focus(); };
+            window.Disposed += (s, e) => Application.RemoveMessageFilter(closer);
+        }
+
+        public bool PreFilterMessage(ref Message m)
+        {
+            const int LButtonDown = 0x201, RButtonDown = 0x204, MButtonDown = 0x207, NcLButtonDown = 0xA1, KeyDown = 0x100;
+            if (!window.Visible) return false;
+            bool esc = m.Msg == KeyDown && (Keys)(int)m.WParam == Keys.Escape;
+            var target = Control.FromHandle(m.HWnd);
+            bool outside = m.Msg is LButtonDown or RButtonDown or MButtonDown or NcLButtonDown && target != window && !window.Contains(target);
+            if (esc || outside) hide();
+            return esc;
+        }
+    }
+
     /// <summary>A panel that stays hidden until ShowBeakForm shows it in a borderless window at a screen point.</summary>
     public class FlyoutPanel : UserControl, ISupportInitialize
     {
@@ -90,7 +123,7 @@ namespace DevExpress.Utils
             if (beakForm == null || beakForm.IsDisposed)
             {
                 beakForm = new Form { FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual };
-                beakForm.Deactivate += (s, e) => Hide();
+                PopupCloser.Attach(beakForm, Hide);
             }
             beakForm.Size = Size;
             if (Parent != beakForm)

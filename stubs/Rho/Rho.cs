@@ -92,11 +92,17 @@ namespace RhoExtensions.FileHelper
 {
     public static class FileExtensions
     {
-        /// <summary>Opens the folder that holds the file with the desktop's opener.</summary>
+        /// <summary>Opens the folder that holds the file with the desktop's opener; without one it does nothing.</summary>
         public static void LocateFileByPath(this string path)
         {
             var folder = Path.GetDirectoryName(Path.GetFullPath(path))!;
-            Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? "xdg-open" : "explorer", "\"" + folder + "\"");
+            try
+            {
+                Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? "xdg-open" : "explorer", "\"" + folder + "\"");
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+            }
         }
     }
 }

@@ -94,7 +94,13 @@ namespace RhoWinGUI.UserControls
     /// <summary>A checked list bound to DataSource; a tick writes the item's CheckMember property back.</summary>
     public class ucCheckList : UserControl, ISupportInitialize
     {
-        readonly CheckedListBox list = new() { Dock = DockStyle.Fill, IntegralHeight = false };
+        readonly CheckedListBox list = new TallItemList { Dock = DockStyle.Fill, IntegralHeight = false };
+
+        /// <summary>Mono sizes the items to the font's height and cuts off what hangs below the line, such as "_".</summary>
+        class TallItemList : CheckedListBox
+        {
+            public override int ItemHeight { get => Font.Height + 4; set { } }
+        }
         object? dataSource;
 
         public ucCheckList()
@@ -143,9 +149,15 @@ namespace RhoWinGUI.UserControls
         {
             var add = new Button { Text = "Add condition", Dock = DockStyle.Top, Name = "add" };
             add.Click += (s, e) => AddRow();
+            rows.ClientSizeChanged += (s, e) =>
+            {
+                foreach (Control row in rows.Controls) row.Width = RowWidth;
+            };
             Controls.Add(rows);
             Controls.Add(add);
         }
+
+        int RowWidth => rows.ClientSize.Width - 6;
 
         public void _AddColumnToGrid(string field, string caption, Type type, object? unused)
         {
@@ -163,15 +175,20 @@ namespace RhoWinGUI.UserControls
 
         void AddRow()
         {
-            var row = new FlowLayoutPanel { AutoSize = true, WrapContents = false };
-            var field = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 200 };
+            // The field and the value share what the operator and the remove button leave of the panel's width.
+            var row = new TableLayoutPanel { ColumnCount = 4, Width = RowWidth, Height = 30 };
+            row.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
+            row.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 90));
+            row.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
+            row.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30));
+            var field = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Fill };
             field.Items.AddRange(fields.Select(f => (object)f.Caption).ToArray());
-            var op = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 90 };
+            var op = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Fill };
             op.Items.AddRange(operators);
             op.SelectedIndex = 0;
-            var remove = new Button { Text = "x", Width = 24 };
+            var remove = new Button { Text = "x", Dock = DockStyle.Fill };
             remove.Click += (s, e) => row.Dispose();
-            row.Controls.AddRange(new Control[] { field, op, new TextBox { Width = 160 }, remove });
+            row.Controls.AddRange(new Control[] { field, op, new TextBox { Dock = DockStyle.Fill }, remove });
             rows.Controls.Add(row);
         }
 

@@ -16,13 +16,14 @@ namespace DataManagement.Tests
         {
             var drop = await mediator.Send(new DropColumnCommand("customers", "no_such_column"));
             var rename = await mediator.Send(new RenameColumnCommand("customers", "no_such_column", "other"));
-            var copy = await mediator.Send(new CopyDataToNewTableByQueryCommand("customers", "SELECT 1 AS [x]"));
+            var copy = await Assert.ThrowsAsync<MySqlConnector.MySqlException>(() => mediator.Send(new CopyDataToNewTableByQueryCommand("customers", "SELECT 1 AS [x]")));
 
-            foreach (var response in new[] { drop, rename, copy })
+            foreach (var response in new[] { drop, rename })
             {
                 Assert.False(response.Successfull);
                 Assert.NotEmpty(response.MessageList![0]);
             }
+            Assert.Contains("customers", copy.Message);
         }
 
         [Fact]
@@ -59,11 +60,11 @@ namespace DataManagement.Tests
         {
             var stats = (await mediator.Send(new GetColumnStatisticResultsQuery("measures", "v"))).Data!.StatisticsItemList
                 .ToDictionary(i => i.Title, i => i.Value);
-            var empty = (await mediator.Send(new GetColumnStatisticResultsQuery("empty_table", "v"))).Data!;
+            var blank = (await mediator.Send(new GetColumnStatisticResultsQuery("measures", "blank"))).Data!;
 
             Assert.Equal(new[] { "8", "1", "8", "1", "8", "36", "4.5", "4.5", "2.4495", "6" },
                 new[] { "Count", "Missing", "Distinct", "Minimum", "Maximum", "Sum", "Mean", "Median", "Standard deviation", "Variance" }.Select(t => stats[t]));
-            Assert.Empty(empty.StatisticsItemList);
+            Assert.Equal(new[] { ("Count", "0"), ("Missing", "9") }, blank.StatisticsItemList.Select(i => (i.Title, i.Value)));
         }
 
         [Fact]

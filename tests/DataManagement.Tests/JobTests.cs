@@ -195,15 +195,35 @@ namespace DataManagement.Tests
         public void RemovedTableTakesItsConnectionsAlong() => Ui.Run(async () =>
         {
             var front = await Ui.Front();
-            var export = await Export(front, "customers", "orders");
-            ScreenTests.Press(Diagram(export), ScreenTests.ColumnText(Diagram(export), "orders.customer_id"));
-            ScreenTests.Press(Diagram(export), ScreenTests.ColumnText(Diagram(export), "customers.id"));
-            Press(front, "comRemoveTable", "orders");
+            var export = await Export(front, "customers", "orders", "customers");
+            foreach (var id in new[] { "orders.customer_id", "customers.id", "orders.customer_id", "customers1.id" })
+            {
+                ScreenTests.Press(Diagram(export), ScreenTests.ColumnText(Diagram(export), id));
+            }
+            Press(front, "comRemoveTable", "customers");
 
-            Assert.Equal(string.Format(Resources.ucAccordionBtn_SureToRemoveTable, "orders"), Assert.Single(Ui.Messages));
-            Assert.Equal(new[] { "customers" }, Db(export).Tables.Select(t => t.Name));
-            Assert.Empty(Db(export).Connections);
-            Assert.Empty(Diagram(export).Items.OfType<DiagramConnector>());
+            Assert.Equal(string.Format(Resources.ucAccordionBtn_SureToRemoveTable, "customers"), Assert.Single(Ui.Messages));
+            Assert.Equal(new[] { "customers", "orders" }, Db(export).Tables.Select(t => t.TableAlias));
+            Assert.Equal("customers.id", Assert.Single(Db(export).Connections).To.Id);
+            Assert.Single(Diagram(export).Items.OfType<DiagramConnector>());
+        });
+
+        [Fact]
+        public void ResetTakesTheTablesAndTheirConditionsOffTheExport() => Ui.Run(async () =>
+        {
+            var front = await Ui.Front();
+            var export = await Export(front, "customers");
+            var filter = Ui.Get<Control>(export, "filterEditorControl1");
+            var rows = filter.Controls.OfType<FlowLayoutPanel>().Single().Controls;
+            Ui.Get<CheckButton>(export, "comShowFilter").PerformClick();
+            ((Button)Ui.Find(filter, "add")).PerformClick();
+            ((ComboBox)rows[0].Controls[0]).SelectedItem = "customers.name";
+            Click(export, "comReset");
+            await Export(front, "orders");
+            ((Button)Ui.Find(filter, "add")).PerformClick();
+
+            Assert.Equal(new[] { "orders" }, Db(export).Tables.Select(t => t.Name));
+            Assert.Equal(new[] { "orders.id", "orders.customer_id", "orders.amount" }, ((ComboBox)Assert.Single(rows.Cast<Control>()).Controls[0]).Items.Cast<string>());
         });
 
         [Fact]
@@ -296,6 +316,11 @@ namespace DataManagement.Tests
 
             Assert.Equal(Resources.ucDetailExportMode_ExportFinished, Assert.Single(Ui.Messages));
             Assert.Equal(4L, Convert.ToInt64(await Scalar("SELECT COUNT([customers_name]) FROM [customer_copy]")));
+
+            Ui.Dialogs.Enqueue(Ui.Fill("tTableName", new string('n', 70)));
+            Click(export, "comCopyToDb");
+            await Ui.Until(() => Ui.Messages.Count == 2);
+            Assert.StartsWith("Incorrect table name", Ui.Messages[1]);
         });
     }
 }

@@ -435,9 +435,9 @@ namespace DataManagement.UserControls
             {
                 Database.Tables.Remove(tableDef);
                 // Keeps only connections with neither end in the removed table. Column ids are
-                // matched on the prefix "tableName.", so removing "Order" does not drop
-                // connections of "Orders".
-                var connectionsContainingThisTable = Database?.Connections?.Where(cn => !cn.From.Id.StartsWith(tableName + ".") && !cn.To.Id.StartsWith(tableName + ".")) ?? new List<ConnectionDefinition>();
+                // matched on the prefix "TableAlias.", so removing "Order" does not drop
+                // connections of "Orders", nor removing "Orders1" those of "Orders".
+                var connectionsContainingThisTable = Database?.Connections?.Where(cn => !cn.From.Id.StartsWith(tableDef.TableAlias + ".") && !cn.To.Id.StartsWith(tableDef.TableAlias + ".")) ?? new List<ConnectionDefinition>();
                 Database = new DatabaseDefinition(Database.Tables, connectionsContainingThisTable);
 
                 //Remove from datagrid
@@ -459,12 +459,13 @@ namespace DataManagement.UserControls
             }
         }
         /// <summary>
-        /// Clears the diagram and the pending connection. Because lastItem is null again, the next
-        /// table is placed without an offset.
+        /// Clears the diagram, its fields in the condition editor and the pending connection.
+        /// Because lastItem is null again, the next table is placed without an offset.
         /// </summary>
         public void _Reset()
         {
             ResetConnectionBuilding();
+            Database.Tables.SelectMany(t => t.Columns).ToList().ForEach(c => filterEditorControl1._RemoveFromGrid(c.FilterFieldName));
             Database = new DatabaseDefinition();
             lastItem = null;
             lastTable = "";

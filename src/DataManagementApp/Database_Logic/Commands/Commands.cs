@@ -50,13 +50,16 @@ namespace DataManagementApp.Database_Logic.Commands
         public string Sql { get; }
     }
 
-    public class CopyDataToNewTableByQueryHandler : DbHandler<CopyDataToNewTableByQueryCommand, bool>
+    /// <summary>Lets the server's error through, for the caller's catch to show.</summary>
+    public class CopyDataToNewTableByQueryHandler : DbHandler, IRequestHandler<CopyDataToNewTableByQueryCommand, ResponseResult<bool>>
     {
-        public CopyDataToNewTableByQueryHandler(DbAccess db) : base(db) { }
-        protected override async Task<bool> Run(CopyDataToNewTableByQueryCommand request, MySqlConnection connection)
+        readonly DbAccess db;
+        public CopyDataToNewTableByQueryHandler(DbAccess db) { this.db = db; }
+        public async Task<ResponseResult<bool>> Handle(CopyDataToNewTableByQueryCommand request, CancellationToken cancellationToken)
         {
+            using var connection = await db.OpenAsync();
             await Execute(connection, "CREATE TABLE " + Q(request.NewTableName) + " AS " + request.Sql);
-            return true;
+            return new ResponseResult<bool> { Successfull = true, Data = true };
         }
     }
 
@@ -75,7 +78,8 @@ namespace DataManagementApp.Database_Logic.Commands
     /// <summary>
     /// Writes the rows of the settings' query with a header line as CSV. Returns null on success,
     /// "FileExists" or "CanNotCreateFile" as the message of the exception, or the exception that
-    /// stopped it. Reports the percentage of rows written at level 1 and stops on CancelPending.
+    /// stopped it. Reports each whole percentage of rows written at level 1 and stops on
+    /// CancelPending.
     /// </summary>
     public class ExportFileHandler : DbHandler, IRequestHandler<ExportFileCommand, Exception?>
     {
@@ -124,7 +128,10 @@ namespace DataManagementApp.Database_Logic.Commands
                             return null;
                         }
                         writer.WriteLine(string.Join(",", table.Rows[i].ItemArray.Select(Csv)));
-                        request.Reporter?.ReportProgress((i + 1) * 100 / table.Rows.Count, 1, new ProgressReportData("", LineState.None) { FurtherProgressState = ProgressState.OnlyPercentage });
+                        if ((i + 1) * 100 / table.Rows.Count != i * 100 / table.Rows.Count)
+                        {
+                            request.Reporter?.ReportProgress((i + 1) * 100 / table.Rows.Count, 1, new ProgressReportData("", LineState.None) { FurtherProgressState = ProgressState.OnlyPercentage });
+                        }
                     }
                 }
                 return null;

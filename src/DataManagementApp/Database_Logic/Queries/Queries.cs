@@ -149,13 +149,13 @@ namespace DataManagementApp.Database_Logic.Queries
             var (values, missing) = await ReadValues(connection, request.TableName, request.ColumnName);
             var result = new StatisticResults();
             int n = values.Count;
+            void Add(string title, string value) => result.StatisticsItemList.Add(new StatisticsResultItem { Title = title, Value = value });
+            Add("Count", n.ToString());
+            Add("Missing", missing.ToString());
             if (n == 0) return result;
             double mean = values.Average();
             double variance = n > 1 ? values.Sum(v => (v - mean) * (v - mean)) / (n - 1) : 0;
             double median = n % 2 == 1 ? values[n / 2] : (values[n / 2 - 1] + values[n / 2]) / 2;
-            void Add(string title, string value) => result.StatisticsItemList.Add(new StatisticsResultItem { Title = title, Value = value });
-            Add("Count", n.ToString());
-            Add("Missing", missing.ToString());
             Add("Distinct", values.Distinct().Count().ToString());
             Add("Minimum", Text(values[0]));
             Add("Maximum", Text(values[n - 1]));
