@@ -73,7 +73,7 @@ namespace DataManagementApp
 
     /// <summary>
     /// A request answered on one open connection: the result on success, Successfull false and the
-    /// server's message on a database error.
+    /// server's message on a database error, unless the handler lets the error through.
     /// </summary>
     public abstract class DbHandler<TRequest, T> : DbHandler, IRequestHandler<TRequest, ResponseResult<T>> where TRequest : IRequest<ResponseResult<T>>
     {
@@ -82,6 +82,9 @@ namespace DataManagementApp
 
         protected abstract Task<T> Run(TRequest request, MySqlConnection connection);
 
+        /// <summary>True where the caller catches the server's error itself.</summary>
+        protected virtual bool LetsErrorThrough => false;
+
         public async Task<ResponseResult<T>> Handle(TRequest request, CancellationToken cancellationToken)
         {
             try
@@ -89,7 +92,7 @@ namespace DataManagementApp
                 using var connection = await Db.OpenAsync();
                 return new ResponseResult<T> { Successfull = true, Data = await Run(request, connection) };
             }
-            catch (MySqlException ex)
+            catch (MySqlException ex) when (!LetsErrorThrough)
             {
                 return new ResponseResult<T> { Successfull = false, MessageList = new List<string> { ex.Message } };
             }

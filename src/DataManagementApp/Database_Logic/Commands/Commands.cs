@@ -51,15 +51,14 @@ namespace DataManagementApp.Database_Logic.Commands
     }
 
     /// <summary>Lets the server's error through, for the caller's catch to show.</summary>
-    public class CopyDataToNewTableByQueryHandler : DbHandler, IRequestHandler<CopyDataToNewTableByQueryCommand, ResponseResult<bool>>
+    public class CopyDataToNewTableByQueryHandler : DbHandler<CopyDataToNewTableByQueryCommand, bool>
     {
-        readonly DbAccess db;
-        public CopyDataToNewTableByQueryHandler(DbAccess db) { this.db = db; }
-        public async Task<ResponseResult<bool>> Handle(CopyDataToNewTableByQueryCommand request, CancellationToken cancellationToken)
+        public CopyDataToNewTableByQueryHandler(DbAccess db) : base(db) { }
+        protected override bool LetsErrorThrough => true;
+        protected override async Task<bool> Run(CopyDataToNewTableByQueryCommand request, MySqlConnection connection)
         {
-            using var connection = await db.OpenAsync();
             await Execute(connection, "CREATE TABLE " + Q(request.NewTableName) + " AS " + request.Sql);
-            return new ResponseResult<bool> { Successfull = true, Data = true };
+            return true;
         }
     }
 
@@ -128,9 +127,10 @@ namespace DataManagementApp.Database_Logic.Commands
                             return null;
                         }
                         writer.WriteLine(string.Join(",", table.Rows[i].ItemArray.Select(Csv)));
-                        if ((i + 1) * 100 / table.Rows.Count != i * 100 / table.Rows.Count)
+                        int percent = (i + 1) * 100 / table.Rows.Count;
+                        if (percent != i * 100 / table.Rows.Count)
                         {
-                            request.Reporter?.ReportProgress((i + 1) * 100 / table.Rows.Count, 1, new ProgressReportData("", LineState.None) { FurtherProgressState = ProgressState.OnlyPercentage });
+                            request.Reporter?.ReportProgress(percent, 1, new ProgressReportData("", LineState.None) { FurtherProgressState = ProgressState.OnlyPercentage });
                         }
                     }
                 }
