@@ -120,6 +120,11 @@ namespace DataManagement.Tests
             Assert.Equal(("Count", "8"), (items[0].Title, items[0].Value));
             Assert.Equal(Resources.ucTableStatistics_ShowFreqDistribution, items.Last().Title);
             Assert.Equal(new[] { 2, 2, 2, 2 }, Ui.Get<List<FrequencyClass>>(chart, "classes").Select(c => c.Count));
+
+            var shown = list.DataSource;
+            ClickCell(info, "same", "gridColumn1");
+            Assert.Same(Ui.Get<Control>(stats, "progressPanel1"), stats.Controls[0]);
+            await Ui.Until(() => list.DataSource != shown);
         });
 
         [Fact]
@@ -171,6 +176,11 @@ namespace DataManagement.Tests
             var front = await Ui.Front();
             var settings = Ui.Get<ucSettings>(front, "ucSettings1");
             Ui.Get<XtraTabControl>(front, "xtraTabControl1").SelectedTabPage = Ui.Get<XtraTabPage>(front, "tpSettings");
+            var unchangedOnOpen = !Ui.Get<BarButtonItem>(settings, "bbiSave").Enabled;
+            Ui.Find(settings, "tPass").Text = "typed";
+            Ui.Get<BarButtonItem>(settings, "bbiCancel").PerformClick();
+            Assert.True(unchangedOnOpen);
+            Assert.Equal("", Ui.Find(settings, "tPass").Text);
             Ui.Find(settings, "tName").Text = "second";
             Ui.Find(settings, "tConnectionString").Text = "Server=elsewhere";
             ((Button)Ui.Find(settings, "comAdd")).PerformClick();

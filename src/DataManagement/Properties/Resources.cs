@@ -548,6 +548,12 @@ namespace DataManagement.Properties {
             }
         }
         
+        internal static string ucTableInfo_ColumnDropFailed {
+            get {
+                return ResourceManager.GetString("ucTableInfo_ColumnDropFailed", resourceCulture);
+            }
+        }
+        
         internal static string ucTableInfo_SureToDeleteColumn {
             get {
                 return ResourceManager.GetString("ucTableInfo_SureToDeleteColumn", resourceCulture);

@@ -378,6 +378,10 @@ namespace DataManagement.UserControls
             var res = await mediator.Send(new GetTableDefinitionByTableNameQuery(tableName));
 
             var tableDef = res.Data;
+            if (tableDef == null)
+            {
+                return;
+            }
             // Every column carries the table's alias, so two copies of one table have distinct
             // column aliases.
             tableDef.TableAlias = GetTableAliasToAdd(tableName);
@@ -1024,17 +1028,17 @@ namespace DataManagement.UserControls
         }
 
         /// <summary>
-        /// Does nothing if the query fails the check. Rows are limited to
+        /// Does nothing if a query that is not empty fails the check. Rows are limited to
         /// ucDetailPresentationMode1._TopRows, set to 100 in the constructor. An empty query clears
         /// the grid, and a null result shows an empty table instead.
         /// </summary>
         async Task FillPreviewGrid()
         {
-            if (await IsScriptValid() == false)
+            var sql = Database.GetQueryString(GetAdditionalFilter(), ucDetailPresentationMode1._TopRows);
+            if (await IsScriptValid() == false && string.IsNullOrEmpty(sql) == false)
             {
                 return;
             }
-            var sql = Database.GetQueryString(GetAdditionalFilter(), ucDetailPresentationMode1._TopRows);
 
             if (string.IsNullOrEmpty(sql) == true)
             {

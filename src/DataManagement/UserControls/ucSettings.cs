@@ -109,6 +109,9 @@ public class ucSettings : XtraUserControl
             // non-empty.
             AppSettingsManager.UpdateAppSettings(LicenseCheck.ConfigKeys.GetConfigPath_ProgramData(), "SavedPassword", tPass.Text.Encode());
             AppSettingsManager.UpdateAppSettings(LicenseCheck.ConfigKeys.GetConfigPath_ProgramData(), "RHO_LICENSE_CHECK_SILENTLY", cAllowSilentLicenseValidation.Checked.ToIntFromBoolForDb().ToString());
+            bbiSave.Enabled = false;
+            bbiCancel.Enabled = false;
+            dbListChangedNotSaved = false;
         }
     }
 
@@ -126,6 +129,15 @@ public class ucSettings : XtraUserControl
         {
             tPass.Text = pass.Decode();
         }
+        else
+        {
+            tPass.Text = string.Empty;
+        }
+
+        // Loading the stored values fires the change handlers; nothing is pending afterwards.
+        bbiSave.Enabled = false;
+        bbiCancel.Enabled = false;
+        dbListChangedNotSaved = false;
     }
 
     private void bbiSave_ItemClick(object sender, ItemClickEventArgs e)

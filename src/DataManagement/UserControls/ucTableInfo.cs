@@ -260,9 +260,9 @@ namespace DataManagement.UserControls
             }
             var response = await mediator.Send(new DropColumnCommand(TableName, colName));
             if (response == null) return;
-            if (!response.Successfull && response.MessageList != null)
+            if (!response.Successfull)
             {
-                MyMessageBox.ShowError(response.MessageList.First());
+                MyMessageBox.ShowError(response.MessageList?.FirstOrDefault() ?? string.Format(Properties.Resources.ucTableInfo_ColumnDropFailed, colName));
                 return;
             }
             // When no entry matches, FirstOrDefault gives null and Remove returns false without

@@ -59,6 +59,7 @@ namespace DataManagement.UserControls
         {
             this.progressPanel1.BackColor = Color.FromArgb(225, Color.White); // colorize layer color
             this.progressPanel1.Parent = this; // overlay on top of control to be filled
+            this.progressPanel1.BringToFront(); // a new child goes behind the fill-docked panel
             this.progressPanel1.Dock = DockStyle.Fill; // fill parent
             this.progressPanel1.Show();
         }
