@@ -274,11 +274,11 @@ namespace DataManagement.UserControls
         /// Passing true with null only hides the notes. The visibility of bsiNote1 is the only
         /// record of the waiting state.
         /// </summary>
-        private void Set_IsWaitingForSecondPointOfConnection(bool waitingForSecondPoint, string colId)
+        private void Set_IsWaitingForSecondPointOfConnection(bool isSecondPoint, string colId)
         {
             if (colId != null)
             {
-                if (waitingForSecondPoint)
+                if (isSecondPoint)
                 {
                     connectionInProgress.To = GetColumnDefById(colId);
                     if (itemFrom != null)
@@ -292,7 +292,7 @@ namespace DataManagement.UserControls
                 }
                 else
                 {
-                    var condef = GetColumnDefById(colId);
+                    var colDef = GetColumnDefById(colId);
                     if (itemFrom != null)
                     {
                         itemFrom.Appearance.ForeColor = Color.Red;
@@ -300,7 +300,7 @@ namespace DataManagement.UserControls
                     
                     connectionInProgress = new ConnectionDefinition()
                     {
-                        From = condef
+                        From = colDef
                     };
 
                     bsiNote1.Caption = Resources.ucDetailExportMode_TableRelationCreationInProgress;
@@ -308,7 +308,7 @@ namespace DataManagement.UserControls
                 }
             }
 
-            bsiNote1.Visibility = waitingForSecondPoint ? BarItemVisibility.Never : BarItemVisibility.Always;
+            bsiNote1.Visibility = isSecondPoint ? BarItemVisibility.Never : BarItemVisibility.Always;
             bsiNote2.Visibility = bsiNote1.Visibility;
             bsiNote3.Visibility = bsiNote1.Visibility;
             comEsc.Visibility = bsiNote1.Visibility;
@@ -441,8 +441,8 @@ namespace DataManagement.UserControls
                 // Keeps only connections with neither end in the removed table. Column ids are
                 // matched on the prefix "TableAlias.", so removing "Order" does not drop
                 // connections of "Orders", nor removing "Orders1" those of "Orders".
-                var connectionsContainingThisTable = Database?.Connections?.Where(cn => !cn.From.Id.StartsWith(tableDef.TableAlias + ".") && !cn.To.Id.StartsWith(tableDef.TableAlias + ".")) ?? new List<ConnectionDefinition>();
-                Database = new DatabaseDefinition(Database.Tables, connectionsContainingThisTable);
+                var connectionsWithoutThisTable = Database?.Connections?.Where(cn => !cn.From.Id.StartsWith(tableDef.TableAlias + ".") && !cn.To.Id.StartsWith(tableDef.TableAlias + ".")) ?? new List<ConnectionDefinition>();
+                Database = new DatabaseDefinition(Database.Tables, connectionsWithoutThisTable);
 
                 //Remove from datagrid
                 var columns = tableDef?.Columns;
@@ -979,9 +979,9 @@ namespace DataManagement.UserControls
         /// </summary>
         private async Task<bool> IsScriptValid(bool showErrorMessage = false )
         {
-            ResponseResult<bool> existsRes = new ResponseResult<bool>();
+            ResponseResult<bool> checkRes = new ResponseResult<bool>();
             string message = null;
-            bool exists = false;
+            bool isCorrect = false;
             // Built with the same arguments CopyToDb uses, so the check covers the query that is
             // copied.
             string sql = Database.GetQueryString(GetAdditionalFilter(), 0, true);
@@ -993,22 +993,22 @@ namespace DataManagement.UserControls
                 await Task.Run(async () =>
                 {
                     var isScrQue = new IsScriptCorrectQuery(sql);
-                    existsRes = await mediator.Send(isScrQue);
-                    if (existsRes.Successfull)
+                    checkRes = await mediator.Send(isScrQue);
+                    if (checkRes.Successfull)
                     {
-                        exists = existsRes.Data;
+                        isCorrect = checkRes.Data;
                     }
                     else
                     {
-                        exists = false;
+                        isCorrect = false;
                     }
 
-                    message = existsRes?.MessageList?.FirstOrDefault() ?? null;
+                    message = checkRes?.MessageList?.FirstOrDefault() ?? null;
                 });
             }
             scriptException = string.IsNullOrEmpty(message) ? null : new Exception(message);
 
-            if(existsRes != null && string.IsNullOrEmpty(message) == false && existsRes.Successfull == false)
+            if(checkRes != null && string.IsNullOrEmpty(message) == false && checkRes.Successfull == false)
             {
                 if (showErrorMessage == true)
                 {
@@ -1018,7 +1018,7 @@ namespace DataManagement.UserControls
             }
             else
             {
-                return exists;
+                return isCorrect;
             }
         }
 

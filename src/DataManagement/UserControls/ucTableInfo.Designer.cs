@@ -155,7 +155,7 @@ namespace DataManagement.UserControls
             gv.OptionsView.ShowIndicator = false;
             gv.OptionsView.ShowVerticalLines = DevExpress.Utils.DefaultBoolean.False;
             gv.RowClick += gv_RowClick;
-            gv.RowCellClick += GridView1_RowCellClick;
+            gv.RowCellClick += gv_RowCellClick;
             // 
             // colCatalog
             // 

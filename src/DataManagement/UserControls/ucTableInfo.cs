@@ -127,7 +127,7 @@ namespace DataManagement.UserControls
             popupMenu1.CloseUp += (sender, e) => { selectedColumnName = null; };
         }
 
-        private async void GridView1_RowCellClick(object sender, RowCellClickEventArgs e)
+        private async void gv_RowCellClick(object sender, RowCellClickEventArgs e)
         {
             object? row = gv.GetFocusedRow();
             if (row != null && e.Column.FieldName == gridColumn1.FieldName)
