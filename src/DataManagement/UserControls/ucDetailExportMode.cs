@@ -525,18 +525,14 @@ namespace DataManagement.UserControls
             if (tablediag != null)
             {
                 var tabledef = tablediag.DataContext as TableDefinition;
-                if (tabledef != null && tabledef != null)
+                if (tabledef != null)
                 {
                     if (diagramControl.SelectedItems.Count > 0)
                     {
-                        var tmpSetItem = diagramControl.SelectedItems[0];
-                        if (diagramControl.SelectedItems[0] is DevExpress.XtraDiagram.DiagramList)
+                        if (diagramControl.SelectedItems[0] is DevExpress.XtraDiagram.DiagramList selectedList)
                         {
-                            var posX = tmpSetItem.Position.X;
-                            var posY = tmpSetItem.Position.Y;
-
-                            tabledef.SetPosition(new PointF(posX, posY));
-                            lastItem = (DevExpress.XtraDiagram.DiagramList)tmpSetItem;
+                            tabledef.SetPosition(new PointF(selectedList.Position.X, selectedList.Position.Y));
+                            lastItem = selectedList;
 
                         }
                     }
@@ -576,16 +572,11 @@ namespace DataManagement.UserControls
                 var hitItem = diagramControl.CalcHitItem(e.Location);
                 if (hitItem != null)
                 {
-                    if (hitItem != null)
+                    if (hitItem.Tag != null && hitItem.Tag.ToString("", "") == DefaultShapeValues.Column.SELECT_IMAGE_TAG)
                     {
-                        if (hitItem.Tag != null && hitItem.Tag.ToString("", "") == DefaultShapeValues.Column.SELECT_IMAGE_TAG)
+                        if (hitItem.DataContext is ColumnDefinition colDef)
                         {
-                            if (hitItem.DataContext is ColumnDefinition)
-                            {
-                                var colDef = (ColumnDefinition)hitItem.DataContext;
-                                colDef.Selected = !colDef.Selected;
-                            }
-                            
+                            colDef.Selected = !colDef.Selected;
                         }
                     }
                 }
@@ -621,7 +612,7 @@ namespace DataManagement.UserControls
                     SizeF size = svgBmp.GetBounds(true).Size;
                     // Scales the SVG's own bounds onto the item. Example: a 21-wide item and a
                     // 42-wide image give a factor of 0.5.
-                    e.GraphicsCache.ScaleTransform(((float)e.Item.Width / size.Width), ((float)e.Item.Height / size.Height));
+                    e.GraphicsCache.ScaleTransform(e.Item.Width / size.Width, e.Item.Height / size.Height);
                     using (GraphicsCacheSvgWrapper graphicsWrapper = new GraphicsCacheSvgWrapper(e.GraphicsCache))
                     {
                         svgBmp.RenderToSvgGraphics(graphicsWrapper);
@@ -641,7 +632,7 @@ namespace DataManagement.UserControls
                     e.GraphicsCache.SmoothingMode = SmoothingMode.AntiAlias;
 
                     SizeF size = svgBmp.GetBounds(true).Size;
-                    e.GraphicsCache.ScaleTransform(((float)e.Item.Width / size.Width), ((float)e.Item.Height / size.Height));
+                    e.GraphicsCache.ScaleTransform(e.Item.Width / size.Width, e.Item.Height / size.Height);
                     using (GraphicsCacheSvgWrapper graphicsWrapper = new GraphicsCacheSvgWrapper(e.GraphicsCache))
                     {
                         svgBmp.RenderToSvgGraphics(graphicsWrapper);
@@ -660,18 +651,14 @@ namespace DataManagement.UserControls
         /// </summary>
         private void diagramDataBindingController1_GenerateItem(object sender, DiagramGenerateItemEventArgs e)
         {
-            if (e.DataObject is TableDefinition)
+            if (e.DataObject is TableDefinition tableDef)
             {
                 e.Item = CreateTableItem();
-                var tableDef = e.DataObject as TableDefinition;
-                if (tableDef != null)
+                // The list generated for the table added last becomes lastItem, the anchor for
+                // placing the next table.
+                if (tableDef.Name == lastTable)
                 {
-                    // The list generated for the table added last becomes lastItem, the anchor for
-                    // placing the next table.
-                    if (tableDef.Name == lastTable)
-                    {
-                        lastItem = (DevExpress.XtraDiagram.DiagramList)e.Item;
-                    }
+                    lastItem = (DevExpress.XtraDiagram.DiagramList)e.Item;
                 }
 
                 // Detaching first keeps exactly one PositionChanged subscription per item.
@@ -901,15 +888,14 @@ namespace DataManagement.UserControls
         /// </summary>
         void ComUnselectAll_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (popupMenu1.Tag != null && popupMenu1.Tag is DevExpress.XtraDiagram.DiagramList)
+            if (popupMenu1.Tag is DevExpress.XtraDiagram.DiagramList modifiedTableDiag)
             {
-                var modifiedTableDiag = (DevExpress.XtraDiagram.DiagramList)popupMenu1.Tag;
                 var allColumns = GetAllColumns(modifiedTableDiag);
                 foreach (var column in allColumns)
                 {
-                    if (column.DataContext != null && column.DataContext is ColumnDefinition)
+                    if (column.DataContext is ColumnDefinition colDef)
                     {
-                        ((ColumnDefinition)column.DataContext).Selected = false;
+                        colDef.Selected = false;
                     }
                 }
                 diagramControl.Refresh();
@@ -920,15 +906,14 @@ namespace DataManagement.UserControls
         /// </summary>
         void ComSelectAll_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (popupMenu1.Tag != null && popupMenu1.Tag is DevExpress.XtraDiagram.DiagramList)
+            if (popupMenu1.Tag is DevExpress.XtraDiagram.DiagramList modifiedTableDiag)
             {
-                var modifiedTableDiag = (DevExpress.XtraDiagram.DiagramList)popupMenu1.Tag;
                 var allColumns = GetAllColumns(modifiedTableDiag);
                 foreach (var column in allColumns)
                 {
-                    if (column.DataContext != null && column.DataContext is ColumnDefinition)
+                    if (column.DataContext is ColumnDefinition colDef)
                     {
-                        ((ColumnDefinition)column.DataContext).Selected = true;
+                        colDef.Selected = true;
                     }
                 }
                 diagramControl.Refresh();
@@ -992,8 +977,7 @@ namespace DataManagement.UserControls
                 // after the await.
                 await Task.Run(async () =>
                 {
-                    var isScrQue = new IsScriptCorrectQuery(sql);
-                    checkRes = await mediator.Send(isScrQue);
+                    checkRes = await mediator.Send(new IsScriptCorrectQuery(sql));
                     if (checkRes.Successfull)
                     {
                         isCorrect = checkRes.Data;
@@ -1003,7 +987,7 @@ namespace DataManagement.UserControls
                         isCorrect = false;
                     }
 
-                    message = checkRes?.MessageList?.FirstOrDefault() ?? null;
+                    message = checkRes?.MessageList?.FirstOrDefault();
                 });
             }
             scriptException = string.IsNullOrEmpty(message) ? null : new Exception(message);
@@ -1218,7 +1202,7 @@ namespace DataManagement.UserControls
                 else if (result != null)
                 {
                     //Some exception thrown
-                    MyMessageBox.ShowError($"" + $"{Resources.ucDetailExportMode_ExportStoppedBecauseOfException}{Environment.NewLine}{result.Message}{Environment.NewLine}{result.StackTrace}");
+                    MyMessageBox.ShowError($"{Resources.ucDetailExportMode_ExportStoppedBecauseOfException}{Environment.NewLine}{result.Message}{Environment.NewLine}{result.StackTrace}");
                 }
                 else
                 {
@@ -1233,7 +1217,6 @@ namespace DataManagement.UserControls
             }
 
             progressPanel1.Hide();
-            return;
         }
         FrmProgressReport frmReport;
         /// <summary>

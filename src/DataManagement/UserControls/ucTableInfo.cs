@@ -67,9 +67,7 @@ namespace DataManagement.UserControls
                 // instead of keeping the previous table's numbers.
                 missingValueDataFetched = false;
                 // A null value gives an empty list, so colList and the grid source are never null.
-                colList = (value?.ToList()
-                    ?.Select(t => new TableColumnInfoExtended(t))
-                    ?.ToList()) ?? new();
+                colList = value?.Select(t => new TableColumnInfoExtended(t)).ToList() ?? new();
                 gridControl1.DataSource = colList;
             }
         }
@@ -113,7 +111,7 @@ namespace DataManagement.UserControls
                 {
                     object? row = gv.GetRow(e.RowHandle);
                     
-                    if (row != null && row is DataManagementApp.Entities.TableColumnInfo item)
+                    if (row is DataManagementApp.Entities.TableColumnInfo item)
                     {
                         if (!item.IsNumeric())
                         {
@@ -193,7 +191,7 @@ namespace DataManagement.UserControls
             // running returns early instead of sending a duplicate query.
             missingValueDataFetched = true;
             Dictionary<string, decimal> dt = new();
-            var response = await mediator.Send(new GetMissingValueDataQuery(colList.Select(c => (DataManagementApp.Entities.TableColumnInfo)c)?.ToList() ?? new()));
+            var response = await mediator.Send(new GetMissingValueDataQuery(colList.ToList<DataManagementApp.Entities.TableColumnInfo>()));
             if (response.Data != null)
             {
                 dt = response.Data;

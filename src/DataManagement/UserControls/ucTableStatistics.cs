@@ -114,10 +114,8 @@ namespace DataManagement.UserControls
             // A click outside every item gives index -1 and no selected item, so no event is
             // raised.
             this.listBoxControl1.SelectedIndex = listBoxControl1.IndexFromPoint(e.Location);
-            if (this.listBoxControl1.SelectedItem is StatisticsResultItem)
+            if (this.listBoxControl1.SelectedItem is StatisticsResultItem t)
             {
-                StatisticsResultItem ? t = (StatisticsResultItem?)this.listBoxControl1.SelectedItem;
-
                 // Any row whose title equals this resource string raises the event.
                 if (t.Title == Properties.Resources.ucTableStatistics_ShowFreqDistribution)
                 {
