@@ -762,7 +762,7 @@ namespace DataManagement.UserControls
             content.Appearance.BorderSize = 0;
             content.Appearance.BackColor = Color.Transparent;
             content.Appearance.ForeColor = Color.Black;
-            content.Appearance.Font = new Font(content.Appearance.Font.FontFamily, 12);
+            content.Appearance.Font = new Font(content.Appearance.Font.FontFamily, DefaultShapeValues.Column.CONTENT_FONT_SIZE);
             content.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
             content.Bindings.Add(new DiagramBinding("Content", "Name"));
 
