@@ -398,14 +398,11 @@ namespace DataManagement.UserControls
                 tableDef.SetPosition(new PointF(adX, adY));
             }
 
-            if (tableDef != null)
-            {
-                Database.Tables.Add(tableDef);
-            }
+            Database.Tables.Add(tableDef);
 
             lastTable = tableName;
 
-            var columns = tableDef?.Columns;
+            var columns = tableDef.Columns;
 
 
             if (columns != null && columns.Any())
