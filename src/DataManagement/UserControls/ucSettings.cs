@@ -109,6 +109,7 @@ public class ucSettings : XtraUserControl
             // non-empty.
             AppSettingsManager.UpdateAppSettings(LicenseCheck.ConfigKeys.GetConfigPath_ProgramData(), "SavedPassword", tPass.Text.Encode());
             AppSettingsManager.UpdateAppSettings(LicenseCheck.ConfigKeys.GetConfigPath_ProgramData(), "RHO_LICENSE_CHECK_SILENTLY", cAllowSilentLicenseValidation.Checked.ToIntFromBoolForDb().ToString());
+            // Disabling Save also stops the close prompt from appearing.
             bbiSave.Enabled = false;
             bbiCancel.Enabled = false;
             dbListChangedNotSaved = false;
@@ -143,16 +144,11 @@ public class ucSettings : XtraUserControl
     private void bbiSave_ItemClick(object sender, ItemClickEventArgs e)
     {
         _Save();
-        // Disabling Save also stops the close prompt from appearing.
-        bbiSave.Enabled = false;
-        bbiCancel.Enabled = false;
-        dbListChangedNotSaved = false;
     }
 
     private void bbiCancel_ItemClick(object sender, ItemClickEventArgs e)
     {
         this.SetValues();
-        dbListChangedNotSaved = false;
     }
 
     /// <summary>
